@@ -19,7 +19,8 @@ public class BytesHelperTests
             .Concat(new byte[] { 0xFB, 0 })
             .ToArray();
         var bytes = new byte[expected.Length];
-        // Last to first, so a write wider than its type spoils the value after it.
+        // Last to first, so a write wider than its type spoils the value after it
+        // (for the sbyte, the spare zero byte at the end).
         BytesHelper.MoveToBytes(bytes, 35, (sbyte)-5);
         BytesHelper.MoveToBytes(bytes, 33, (ushort)0xBEEF);
         BytesHelper.MoveToBytes(bytes, 31, (short)-2);
